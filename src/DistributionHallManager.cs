@@ -41,9 +41,6 @@ namespace Demo_Project
                 if (model is ShelveModel shelveModel)
                 {
                     shelveModel.Draw();
-                    // Draw already groups the shelf, so this builds a second group under the same
-                    // name.
-                    shelveModel.Group();
                 }
             }
         }

@@ -34,6 +34,7 @@ namespace Demo_Project.Tests
             Reset();
 
             Assert.Equal(12, Diagram.Shapes.Count());
+            Assert.Equal(new[] { "Shelve 1", "Shelve 2" }, Diagram.Groups.Select(x => x.Name));
             Assert.Equal(320, Bar("Shelve 1").Width);
             Assert.Equal(10, Bar("Shelve 1").Height);
             Assert.Equal(60, Spot("Shelve 1", 1).Width);
@@ -111,6 +112,7 @@ namespace Demo_Project.Tests
             Click("buttonRefresh");
 
             Assert.Equal(12, Diagram.Shapes.Count());
+            Assert.Equal(new[] { "Shelve 1", "Shelve 2" }, Diagram.Groups.Select(x => x.Name));
             AssertShelf("Shelve 1", 80, 40, 80, 25, 64, 0, 0);
             AssertShelf("Shelve 2", 80, 250, 80, 235, 64, 0, 0);
 
