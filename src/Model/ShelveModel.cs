@@ -68,7 +68,7 @@ namespace Demo_Project.Model
             Shape = mainShape;
 
             // The position must be set before the spots are drawn, because SpotModel reads it.
-            setPostion();
+            setPosition();
 
             Diagram.AddShape(Shape);
 
@@ -84,7 +84,7 @@ namespace Demo_Project.Model
             SetRotation(Orientation);
         }
 
-        void setPostion()
+        void setPosition()
         {
             Shape.Position = Position;
         }
@@ -110,7 +110,7 @@ namespace Demo_Project.Model
         public override void ReDraw()
         {
             SetRotation(Orientation);
-            setPostion();
+            setPosition();
         }
 
         /// <summary>
