@@ -18,7 +18,7 @@ namespace Demo_Project.Shape
         public static int WidthGap = 4;
 
         /// <summary>
-        /// HeightGap is not read by any shown code.
+        /// Nothing reads HeightGap yet.
         /// </summary>
         public static int HeightGap = 2;
 
